@@ -11,7 +11,6 @@ Engine.buildScene = Scenes.Build;
 Engine.LoadLevel(3);
 Console.WriteLine("scene 3");
 Dictionary<string, string> shown = new Dictionary<string, string>();
-Show();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
@@ -20,32 +19,36 @@ while ((line = Console.ReadLine()) != null)
 	{
 		GameObject.Find("Car")?.SendMessage("OnCollisionEnter");
 	}
-	if (Engine.Frame(0.25f, words))
+	bool loaded = Engine.Frame(0.25f, words);
+	if (loaded)
 	{
 		shown.Clear();
 		Console.WriteLine("scene " + Application.loadedLevel);
 	}
-	Show();
+	// A new scene's objects are shown after its first frame, once their scripts have started.
+	Show(!loaded);
 }
 
-void Show()
+void Show(bool states)
 {
 	foreach (GameObject o in Engine.objects)
 	{
 		SpriteRenderer sprite = o.GetComponent<SpriteRenderer>();
-		if (sprite != null)
-		{
-			Changed(o, "sprite", "sprite " + sprite.sprite?.name + " colour " + Numbers(sprite.color.r, sprite.color.g, sprite.color.b, sprite.color.a));
-		}
 		tk2dTextMesh text = o.GetComponent<tk2dTextMesh>();
-		if (text != null)
-		{
-			Color c = text.shownColor;
-			Changed(o, "text", "text colour " + Numbers(c.r, c.g, c.b, c.a));
-		}
-		Vector3 p = o.transform.position, r = o.transform.eulerAngles, s = o.transform.localScale;
-		Changed(o, "transform", "position " + Numbers(p.x, p.y, p.z) + " rotation " + Numbers(r.x, r.y, r.z) + " scale " + Numbers(s.x, s.y, s.z));
 		AudioSource audio = o.GetComponent<AudioSource>();
+		Transform t = o.transform;
+		if (states && sprite != null)
+		{
+			Changed(o, "sprite", "sprite " + sprite.sprite?.name + " colour " + Rgba(sprite.color));
+		}
+		if (states && text != null)
+		{
+			Changed(o, "text", "text colour " + Rgba(text.shownColor));
+		}
+		if (states)
+		{
+			Changed(o, "transform", "position " + Xyz(t.position) + " rotation " + Xyz(t.eulerAngles) + " scale " + Xyz(t.localScale));
+		}
 		if (audio != null && audio.isPlaying && audio.time == 0)
 		{
 			Console.WriteLine(o.name + ": plays " + audio.clip.name);
@@ -63,7 +66,17 @@ void Changed(GameObject o, string kind, string state)
 	}
 }
 
-string Numbers(params float[] values)
+string Rgba(Color c)
+{
+	return Join(c.r, c.g, c.b, c.a);
+}
+
+string Xyz(Vector3 v)
+{
+	return Join(v.x, v.y, v.z);
+}
+
+string Join(params float[] values)
 {
 	return "(" + string.Join(", ", Array.ConvertAll(values, v => v.ToString("0.##", CultureInfo.InvariantCulture))) + ")";
 }
