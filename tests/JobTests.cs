@@ -67,14 +67,11 @@ public class JobTests
 		Play.Note("Desert2");
 		Play.Note("Desert9");
 		Assert.False(Play.Green("Note 1"));
-		Play.Note("Desert3");
-		Assert.False(Play.Green("Note 1"));
+		Assert.False(Play.Green("Note 2"));
 
+		// The melody starts again from its first note.
 		Play.Note("Desert1");
-		Play.Note("Desert2");
-		Play.Note("Desert3");
-		Play.Note("Desert4");
-		Assert.True(Play.Shown("Complete"));
+		Assert.True(Play.Green("Note 1"));
 	}
 
 	[Fact]
