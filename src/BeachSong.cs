@@ -336,52 +336,52 @@ private int sound;
 	/// </summary>
 	void PlaySound(){
 		if (button1){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad1;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad1;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button2){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad2;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad2;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button3){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad3;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad3;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button4){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad4;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad4;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button5){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad5;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad5;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button6){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad6;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad6;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button7){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad7;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad7;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button8){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad8;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad8;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button9){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad9;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad9;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button10){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad10;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad10;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button11){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad11;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad11;
+			GetComponent<AudioSource>().Play();
 		}
 		if (button12){
-			((AudioSource)GetComponent<AudioSource>()).clip = pad12;
-			((AudioSource)GetComponent<AudioSource>()).Play();
+			GetComponent<AudioSource>().clip = pad12;
+			GetComponent<AudioSource>().Play();
 		}
 
 	}
@@ -507,6 +507,6 @@ private int sound;
 			{
 			
 			}
-		((AudioSource)GetComponent<AudioSource>()).Play();
+		GetComponent<AudioSource>().Play();
 	}
 }

@@ -16,13 +16,13 @@ public class BeachStars : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (Beach.tempStars > 2)
-		{if(three){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(0.28f,0.8f,0.38f);}}
-		else{if(three){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1f,1f,1f);}}
+		{if(three){GetComponent<SpriteRenderer>().color = new Color(0.28f,0.8f,0.38f);}}
+		else{if(three){GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f);}}
 		if (Beach.tempStars > 1)
-		{if(two){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(0.28f,0.8f,0.38f);}}
-		else{if(two){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1f,1f,1f);}}
+		{if(two){GetComponent<SpriteRenderer>().color = new Color(0.28f,0.8f,0.38f);}}
+		else{if(two){GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f);}}
 		if (Beach.tempStars > 0)
-		{if(one){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(0.28f,0.8f,0.38f);}}
-		else{if(one){((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1f,1f,1f);}}
+		{if(one){GetComponent<SpriteRenderer>().color = new Color(0.28f,0.8f,0.38f);}}
+		else{if(one){GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f);}}
 	}
 }

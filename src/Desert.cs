@@ -15,16 +15,16 @@ public class Desert : MonoBehaviour {
 		tempStars = 3;
 		complete = false;
 		cancel = false;
-		((AudioSource)GetComponent<AudioSource>()).Play ();
+		GetComponent<AudioSource>().Play ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if (!((AudioSource)GetComponent<AudioSource>()).isPlaying || complete) {((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = up;}
-		else {((SpriteRenderer)GetComponent<SpriteRenderer>()).sprite = down;}
+		if (!GetComponent<AudioSource>().isPlaying || complete) {GetComponent<SpriteRenderer>().sprite = up;}
+		else {GetComponent<SpriteRenderer>().sprite = down;}
 		if (Go.started) {
 			if (Input.GetButtonDown ("Ok") && !complete) {
-				((AudioSource)GetComponent<AudioSource>()).Play ();
+				GetComponent<AudioSource>().Play ();
 				if(tempStars > 0 && !complete) {tempStars--;}
 			}
 			if (complete) {WinCheck();}

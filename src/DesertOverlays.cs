@@ -13,19 +13,19 @@ public class DesertOverlays : MonoBehaviour {
 		// Sprites show when the round is complete or the quit prompt is open. The one marked
 		// cancel is then overridden to show only with the prompt.
 		if (!text) {
-			if(Desert.complete || Desert.cancel) {((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1,1,1,1);}
-			else{((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1,1,1,0);}
+			if(Desert.complete || Desert.cancel) {GetComponent<SpriteRenderer>().color = new Color(1,1,1,1);}
+			else{GetComponent<SpriteRenderer>().color = new Color(1,1,1,0);}
 			if (cancel){
-				if(Desert.cancel) {((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1,1,1,1);}
-				else{((SpriteRenderer)GetComponent<SpriteRenderer>()).color = new Color(1,1,1,0);}
+				if(Desert.cancel) {GetComponent<SpriteRenderer>().color = new Color(1,1,1,1);}
+				else{GetComponent<SpriteRenderer>().color = new Color(1,1,1,0);}
 			}
 		}//end text
 		else{
 			if (cancel){
-				if(Desert.cancel) {((tk2dTextMesh)GetComponent<tk2dTextMesh>()).color = new Color(1,1,1,1);}
-				else{((tk2dTextMesh)GetComponent<tk2dTextMesh>()).color = new Color(1,1,1,0);}
+				if(Desert.cancel) {GetComponent<tk2dTextMesh>().color = new Color(1,1,1,1);}
+				else{GetComponent<tk2dTextMesh>().color = new Color(1,1,1,0);}
 			}
-			((tk2dTextMesh)GetComponent<tk2dTextMesh>()).Commit();
+			GetComponent<tk2dTextMesh>().Commit();
 		}
 	}
 }

@@ -25,10 +25,10 @@ public class Moon : MonoBehaviour
 	{
 		if(GetComponent<AudioSource>().isPlaying == false || complete == true)
 		{
-			GetComponent<SpriteRenderer>().sprite = up as Sprite;
+			GetComponent<SpriteRenderer>().sprite = up;
 		}else
 		{
-			GetComponent<SpriteRenderer>().sprite = down as Sprite;
+			GetComponent<SpriteRenderer>().sprite = down;
 		}
 		
 		if(Go.started == true)
