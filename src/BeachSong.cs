@@ -87,13 +87,13 @@ private int sound;
 	/// arguments Random.Range excludes the upper bound, so the index stays inside the array; i
 	/// itself can be drawn, which leaves that clip where it is.
 	/// </summary>
-	void Shuffle(AudioClip[] texts){
+	void Shuffle(AudioClip[] clips){
 
-		for (int i = 0; i < texts.Length; i++) {
-			AudioClip temp = texts[i];
-			int randomIndex = Random.Range(i, texts.Length);
-			texts[i] = texts[randomIndex];
-			texts[randomIndex] = temp;
+		for (int i = 0; i < clips.Length; i++) {
+			AudioClip temp = clips[i];
+			int randomIndex = Random.Range(i, clips.Length);
+			clips[i] = clips[randomIndex];
+			clips[randomIndex] = temp;
 		}
 	}
 

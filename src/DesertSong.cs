@@ -102,13 +102,13 @@ public class DesertSong : MonoBehaviour {
 	/// falls between i and Length - 1 and an element may swap with itself. With 12 clips, i = 11
 	/// always swaps slot 11 with itself.
 	/// </summary>
-	void Shuffle (AudioClip[] texts)
+	void Shuffle (AudioClip[] clips)
 	{
-		for (int i = 0; i < texts.Length; i++) {
-			AudioClip tempStorage = texts [i];
-			int randomIndex = UnityEngine.Random.Range (i, texts.Length);
-			texts [i] = texts [randomIndex];
-			texts [randomIndex] = tempStorage;
+		for (int i = 0; i < clips.Length; i++) {
+			AudioClip tempStorage = clips [i];
+			int randomIndex = Random.Range (i, clips.Length);
+			clips [i] = clips [randomIndex];
+			clips [randomIndex] = tempStorage;
 			
 		}
 	}

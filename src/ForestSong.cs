@@ -83,14 +83,14 @@ public static int step;
 	/// In-place Fisher–Yates shuffle. The int overload of Random.Range excludes its max, so r lies
 	/// in t..Length-1 and an element may stay where it is. An empty array is left unchanged.
 	/// </summary>
-	void Shuffle(AudioClip[] texts)
+	void Shuffle(AudioClip[] clips)
 	{
-		for(int t = 0; t < texts.Length; t++ )
+		for(int t = 0; t < clips.Length; t++ )
 		{
-			AudioClip tmp = texts[t];
-			int r = Random.Range(t, texts.Length);
-			texts[t] = texts[r];
-			texts[r] = tmp;
+			AudioClip tmp = clips[t];
+			int r = Random.Range(t, clips.Length);
+			clips[t] = clips[r];
+			clips[r] = tmp;
 		}
 	}
 	/// <summary>

@@ -85,14 +85,14 @@ public class MoonSong : MonoBehaviour {
 	/// randomIndex runs from i to Length-1; letting i swap with itself keeps every order equally
 	/// likely. An empty array is left as is.
 	/// </summary>
-	void Shuffle(AudioClip[] texts)
+	void Shuffle(AudioClip[] clips)
     {
-         for(int i = 0; i < texts.Length; i++)
+         for(int i = 0; i < clips.Length; i++)
          {
-            AudioClip temp = texts[i];
-            int randomIndex = Random.Range(i, texts.Length);
-            texts[i] = texts[randomIndex];
-            texts[randomIndex] = temp;
+            AudioClip temp = clips[i];
+            int randomIndex = Random.Range(i, clips.Length);
+            clips[i] = clips[randomIndex];
+            clips[randomIndex] = temp;
          }
     }
 	

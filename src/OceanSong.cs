@@ -93,16 +93,16 @@ public class OceanSong : MonoBehaviour
 		}
 	}
 
-	void Shuffle(AudioClip[] texts)
+	void Shuffle(AudioClip[] clips)
 	{
 		// Random.Range with ints excludes the top, so r runs from t to Length-1. The last slot can
 		// only swap with itself.
-		for (var t = 0; t < texts.Length; t++)
+		for (var t = 0; t < clips.Length; t++)
 		{
-			var tmp = texts[t];
-			var r = Random.Range(t, texts.Length);
-			texts[t] = texts[r];
-			texts[r] = tmp;
+			var tmp = clips[t];
+			var r = Random.Range(t, clips.Length);
+			clips[t] = clips[r];
+			clips[r] = tmp;
 		}
 	}
 
